@@ -400,10 +400,10 @@ namespace RDGModInstaller
 
             foreach (string folder in folders)
             {
-                // Subfolders recurse with their path relative to modFolder, e.g.
-                // "C:\Mods\Cars\data\cars" becomes "data\cars", which is then appended to GridDir
-                // and to the Backup folder.
-                Install(folder, folder.Replace(modFolder + "\\",""));
+                // Subfolders recurse with their path relative to modFolder, cut at the platform's
+                // separator, e.g. "C:\Mods\Cars\data\cars" becomes "data\cars", which is then
+                // appended to GridDir and to the Backup folder.
+                Install(folder, folder.Replace(modFolder + Path.DirectorySeparatorChar,""));
             }
         }
         /// <summary>
@@ -440,7 +440,7 @@ namespace RDGModInstaller
 
             foreach (string folder in folders)
             {
-                Uninstall(folder, folder.Replace(modFolder + "\\", ""));
+                Uninstall(folder, folder.Replace(modFolder + Path.DirectorySeparatorChar, ""));
             }
         }
         /// <summary>
