@@ -295,7 +295,7 @@ namespace RDGModInstaller
                     // The selected list row, the mods entry at the same index, IXML and modFolder
                     // must all refer to the same mod; the selection handler sets them together.
                     mods[modListView.SelectedIndices[0]].Button = "Uninstall";
-                    foreach (XmlElement node in IXML.DocumentElement)
+                    foreach (XmlElement node in IXML.DocumentElement.SelectNodes("*"))
                     {
                         if (node.Attributes["type"].InnerText == "button")
                         {
@@ -326,7 +326,7 @@ namespace RDGModInstaller
                 {
                     Uninstall(modFolder, "");
                     mods[modListView.SelectedIndices[0]].Button = "Install";
-                    foreach (XmlElement node in IXML.DocumentElement)
+                    foreach (XmlElement node in IXML.DocumentElement.SelectNodes("*"))
                     {
                         if (node.Attributes["type"].InnerText == "button")
                         {
@@ -357,9 +357,9 @@ namespace RDGModInstaller
             }
         }
         /// <summary>
-        /// Copies the mod folder's files into the game folder, mirroring its subfolder layout, and
-        /// backs up each game file it replaces. The top-level call passes "" as folderName so files
-        /// land directly in GridDir.
+        /// Copies the mod folder's files, except its own info.xml and preview.png, into the game
+        /// folder, mirroring its subfolder layout, and backs up each game file it replaces. The
+        /// top-level call passes "" as folderName so files land directly in GridDir.
         /// </summary>
         private void Install(string modDir, string folderName)
         {
@@ -367,6 +367,11 @@ namespace RDGModInstaller
             foreach (string file in files)
             {
                 string fileName = Path.GetFileName(file);
+                // The mod's own info.xml and preview.png are not game files.
+                if (folderName == "" && (fileName == "info.xml" || fileName == "preview.png"))
+                {
+                    continue;
+                }
                 // GridDir is expected to end with a backslash; folderName has none on either end,
                 // so "C:\GRID\" + "data" joins to "C:\GRID\data".
                 string destFile = Path.Combine(settings.GridDir + folderName, fileName);
@@ -417,6 +422,11 @@ namespace RDGModInstaller
             foreach (string file in files)
             {
                 string fileName = Path.GetFileName(file);
+                // The mod's own info.xml and preview.png are not game files.
+                if (folderName == "" && (fileName == "info.xml" || fileName == "preview.png"))
+                {
+                    continue;
+                }
                 string destFile = Path.Combine(settings.GridDir + folderName, fileName);
                 string destBackup = Path.Combine(Path.Combine(Application.StartupPath + "\\Backup\\", folderName), fileName);
                 if (File.Exists(destFile))
@@ -490,9 +500,9 @@ namespace RDGModInstaller
             // can be set by index below.
             modListView.Items.Add(new ListViewItem(new string[] { "", "", "" }));
             mods[mods.Count - 1].ModFolder = modFolder;
-            // Each child element is matched by its "type" attribute; an element without one throws
-            // here.
-            foreach (XmlElement node in IXML.DocumentElement)
+            // Each child element is matched by its "type" attribute, and comments between them are
+            // skipped; an element without one throws here.
+            foreach (XmlElement node in IXML.DocumentElement.SelectNodes("*"))
             {
                 if (node.Attributes["type"].InnerText == "name")
                 {
